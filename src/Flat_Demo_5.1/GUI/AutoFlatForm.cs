@@ -30,7 +30,7 @@ namespace AutoFlat
 			InitializeComponent();
 			
 			Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
-			AppDomain CurrentDomain = AppDomain.CurrentDomain;
+			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Application_UnhandledException);
 
 			AutoFlatIniFile = new IniFile(Application.ExecutablePath.Remove(Application.ExecutablePath.LastIndexOf("\\") + 1) + "AutoFlat.ini");
 			t = new Translator(Application.ExecutablePath.Remove(Application.ExecutablePath.LastIndexOf("\\") + 1), Translator.Languages.DE);
@@ -116,7 +116,7 @@ namespace AutoFlat
 
 			if (AutoFlatIniFile.FileCreated == true)
 			{
-				FileStream fs = File.Create(".\\Autoflat.ini");
+				FileStream fs = File.Create(AutoFlatIniFile.path);
 				StreamWriter sw = new StreamWriter(fs);
 
 				//Write application settings
@@ -129,6 +129,7 @@ namespace AutoFlat
 				sw.WriteLine("MaxDeviation=1000");
 				sw.WriteLine("NumExposures=1");
 				sw.WriteLine("ExposureDuration=3");
+				sw.WriteLine("SubFrameSize=50");
 
 				//Write sequence settings
 				for (int i = 0; i < 10; i++)
