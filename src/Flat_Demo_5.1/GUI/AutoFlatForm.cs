@@ -927,7 +927,7 @@ namespace AutoFlat
 			if (filterindex >= 0)
 				filtertext = cbFilters.Items[cbFilters.SelectedIndex].ToString();
 
-			string path = ImageSavePath + "\\";
+			string path = ImageSavePath + Path.DirectorySeparatorChar;
 			string filename = tbBaseFileName.Text;
 			
 			double expTime = Convert.ToDouble(nudExpTime.Value);
