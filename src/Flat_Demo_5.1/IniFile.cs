@@ -23,7 +23,7 @@ namespace AutoFlat
 		// Wert schreiben: vorhandenen Schlüssel ersetzen, sonst am Ende des Abschnitts (oder der Datei) anfügen
 		public void IniWriteValue(string Section, string Key, string Value)
 		{
-			List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path) : new string[0]);
+			List<string> lines = new List<string>(File.ReadAllLines(path));
 			int end = FindKey(lines, Section, Key, out int index);
 			if (index >= 0)
 				lines[index] = Key + "=" + Value;
