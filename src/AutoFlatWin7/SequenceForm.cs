@@ -1444,9 +1444,9 @@ namespace AutoFlat
 		}
 		
 		// Belichtungszeit
-		public int getExposureTime(int slotnum)
+		public double getExposureTime(int slotnum)
 		{
-			return (int)((NumericUpDown)controlHashtable[ "nudExpTimeSlot" + slotnum ]).Value;
+			return (double)((NumericUpDown)controlHashtable[ "nudExpTimeSlot" + slotnum ]).Value;
 		}
 		
 		// Belichtungszeit setzen

@@ -68,6 +68,7 @@ namespace AutoFlat.Tests
 			{
 				Find<CheckBox>(dialog, "chkBoxSlot1").Checked = true;
 				Find<NumericUpDown>(dialog, "nudIntensitySlot1").Value = 50;
+				Find<NumericUpDown>(dialog, "nudExpTimeSlot1").Value = 0.5M;
 				Find<CheckBox>(dialog, "chkBoxSlot3").Checked = true;
 				Find<ComboBox>(dialog, "cbFilterSlot3").SelectedIndex = 3;
 				Find<ComboBox>(dialog, "cbBinningSlot3").SelectedIndex = 2;
@@ -79,7 +80,7 @@ namespace AutoFlat.Tests
 			Click("bStart");
 
 			Assert.Equal(new[] { "Flat_Blue_3x3_I60_0001.fit", "Flat_Blue_3x3_I60_0002.fit", "Flat_Luminance_1x1_I50_0001.fit" }, Flats);
-			Assert.Equal(50 * 100, FirstPixel("Flat_Luminance_1x1_I50_0001.fit"));
+			Assert.Equal(50 * 100 / 2, FirstPixel("Flat_Luminance_1x1_I50_0001.fit"));
 			Assert.Equal(60 * 100 * 9, FirstPixel("Flat_Blue_3x3_I60_0001.fit"));
 		}
 

@@ -38,6 +38,7 @@ namespace AutoFlat.Tests
 				Find<CheckBox>(dialog, "chkBoxSlot3").Checked = true;
 				Find<ComboBox>(dialog, "cbFilterSlot3").SelectedIndex = 4;
 				Find<NumericUpDown>(dialog, "nudIntensitySlot3").Value = 99;
+				Find<NumericUpDown>(dialog, "nudExpTimeSlot3").Value = 0.5M;
 				Find<Button>(dialog, "bSequenceOK").PerformClick();
 			});
 			form.Close();
@@ -52,10 +53,10 @@ namespace AutoFlat.Tests
 			WithDialog(() => Click("bShowSequence"), dialog =>
 			{
 				slot3 = Find<CheckBox>(dialog, "chkBoxSlot3").Checked + " " + Find<ComboBox>(dialog, "cbFilterSlot3").Text + " "
-					+ Find<NumericUpDown>(dialog, "nudIntensitySlot3").Value + " " + Find<CheckBox>(dialog, "chkBoxSlot4").Checked;
+					+ Find<NumericUpDown>(dialog, "nudIntensitySlot3").Value + " " + Find<NumericUpDown>(dialog, "nudExpTimeSlot3").Value + " " + Find<CheckBox>(dialog, "chkBoxSlot4").Checked;
 				dialog.Close();
 			});
-			Assert.Equal("True Ha 99 False", slot3);
+			Assert.Equal("True Ha 99 0.5 False", slot3);
 		}
 	}
 }
