@@ -101,6 +101,32 @@ namespace AutoFlat.Tests
 			Assert.True(Get<Button>("bStart").Enabled);
 		}
 
+		// Abbruch während der Helligkeitssuche einer Sequenz: die Frage, ob die ganze Sequenz abgebrochen wird
+		[Fact]
+		public void AbortDuringSearchInSequenceAsksToStopSequence()
+		{
+			Connect();
+			Get<NumericUpDown>("nudMaxADU").Value = 2000;
+			Get<NumericUpDown>("nudMaxDeviation").Value = 500;
+			Get<CheckBox>("chkAutoExposeFlat").Checked = true;
+			WithDialog(() => Click("bShowSequence"), dialog =>
+			{
+				Find<CheckBox>(dialog, "chkBoxSlot1").Checked = true;
+				Find<NumericUpDown>(dialog, "nudExpTimeSlot1").Value = 2;
+				Find<CheckBox>(dialog, "chkBoxSlot2").Checked = true;
+				Find<NumericUpDown>(dialog, "nudExpTimeSlot2").Value = 0.1M;
+				Find<Button>(dialog, "bSequenceOK").PerformClick();
+			});
+			Timer abort = new Timer { Interval = 500 };
+			abort.Tick += (s, e) => { abort.Stop(); Click("bAbort"); };
+			abort.Start();
+			string question = null;
+			WithDialog(() => Click("bStart"), dialog => { question = dialog.Text; dialog.DialogResult = DialogResult.Yes; });
+
+			Assert.Equal("Frage", question);
+			Assert.Empty(Flats);
+		}
+
 		[Fact]
 		public void StartWithoutConnectionTakesNothing()
 		{

@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -57,6 +60,26 @@ namespace AutoFlat.Tests
 				dialog.Close();
 			});
 			Assert.Equal("True Ha 99 0.5 False", slot3);
+		}
+
+		// Fehler aus einem Ereignis werden gemeldet, unbehandelte (ohne innere Ausnahme) in errlog.txt geschrieben
+		[Fact]
+		public void ErrorHandlersReportTheException()
+		{
+			Open();
+			Exception error;
+			try { throw new IOException("Pfad fehlt"); } catch (Exception ex) { error = ex; }
+
+			string shown = null;
+			WithDialog(() => typeof(AutoFlatForm).GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static)
+				.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(error) }), dialog => { shown = dialog.GetType().Name; dialog.Close(); });
+			Assert.Equal("MessageBoxForm", shown);
+
+			typeof(AutoFlatForm).GetMethod("Application_UnhandledException", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { null, new UnhandledExceptionEventArgs(error, false) });
+			string log = File.ReadAllText(Directory.GetFiles(dir, "*errlog.txt").Single());
+			Assert.Contains("Pfad fehlt", log);
+			Assert.Contains("Stack trace:", log);
 		}
 	}
 }

@@ -38,7 +38,7 @@ namespace AutoFlat
             }
             if (language != Languages.DE)
             {
-                FileStream stream;
+                FileStream stream = null;
                 FileStream stream2;
                 StreamReader reader;
                 StreamReader reader2;
@@ -49,6 +49,8 @@ namespace AutoFlat
                 }
                 catch (Exception)
                 {
+                    if (stream != null)
+                        stream.Close();
                     MessageBox.Show("Keine Sprachen verfügbar!");
                     return;
                 }
@@ -73,7 +75,7 @@ namespace AutoFlat
         public string _t(string s)
         {
             int num = 0;
-            if ((num = this.originalLanguage.IndexOf(s)) == -1)
+            if ((num = this.originalLanguage.IndexOf(s)) == -1 || num >= this.translatedLanguage.Count)
             {
                 return s;
             }

@@ -68,6 +68,7 @@ namespace AutoFlat
 		static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
 		{
 			Exception theException = e.Exception;
+			MessageBox.Show("Ein unvorhergesehener Fehler ist aufgetreten: " + theException.Message);
 		}
 
 		private void Application_UnhandledException(object sender, UnhandledExceptionEventArgs e)
@@ -85,7 +86,7 @@ namespace AutoFlat
 				sw.WriteLine("Exception message:");
 				sw.WriteLine(theException.Message);
 				sw.WriteLine("Inner exception:");
-				sw.WriteLine(theException.InnerException.Message);
+				sw.WriteLine(theException.InnerException?.Message);
 				sw.WriteLine("Exception source:");
 				sw.WriteLine(theException.Source);
 				sw.WriteLine("Exception target site:");
@@ -441,7 +442,7 @@ namespace AutoFlat
 			catch (Exception ex)
 			{
 				MessageBox.Show(t._t("Kein serieller Port verfügbar!"));
-				Application.Exit();
+				Environment.Exit(0);
 			}
 		}
 
@@ -621,8 +622,8 @@ namespace AutoFlat
 				return -1;
 			}
 
-			int xs = imageArray.GetUpperBound(0);
-			int ys = imageArray.GetUpperBound(1);
+			int xs = imageArray.GetLength(0);
+			int ys = imageArray.GetLength(1);
 
 			int i = 0;
 			float[] sorted = new float[xs * ys];
@@ -726,6 +727,8 @@ namespace AutoFlat
 					}
 
 					medianpixelvalue = GetMedianPixelValue();
+					if (medianpixelvalue == -1)
+						break;
 
 					Log("Median: " + medianpixelvalue);
 
@@ -833,12 +836,13 @@ namespace AutoFlat
 					if (AbortAll)
 					{
 						Cam.AbortExposure();
-						AbortAll = false;
 						return -1;
 					}
 				}
 
 				medianpixelvalue = GetMedianPixelValue();
+				if (medianpixelvalue == -1)
+					return -1;
 
 				Log("Median: " + medianpixelvalue);
 
@@ -943,7 +947,7 @@ namespace AutoFlat
 				Log("Keine Verbindung zum EL-Dimmer hergestellt!");
 				return;
 			}
-			if (Cam.LinkEnabled == false)
+			if (Cam == null || Cam.LinkEnabled == false)
 			{
 				Log("Kamera nicht verbunden!");
 				return;
@@ -1214,7 +1218,7 @@ namespace AutoFlat
 
 		private void nudSubframeSize_ValueChanged(object sender, EventArgs e)
 		{
-			if (nudSubframeSize.Value > Cam.CameraXSize || nudSubframeSize.Value > Cam.CameraYSize)
+			if (Cam != null && (nudSubframeSize.Value > Cam.CameraXSize || nudSubframeSize.Value > Cam.CameraYSize))
 				nudSubframeSize.Value = Math.Min(Cam.CameraYSize, Cam.CameraXSize);
 		}
 
