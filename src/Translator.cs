@@ -3,7 +3,6 @@ namespace AutoFlat
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using System.Linq;
     using System.Text;
     using System.Windows.Forms;
 
@@ -16,70 +15,70 @@ namespace AutoFlat
 
         public Translator(string path, Languages language)
         {
-            string str = "DE.txt";
+            string languageFile = "DE.txt";
             this.appPath = path;
             switch (language)
             {
                 case Languages.IT:
-                    str = "IT.txt";
+                    languageFile = "IT.txt";
                     break;
 
                 case Languages.FR:
-                    str = "FR.txt";
+                    languageFile = "FR.txt";
                     break;
 
                 case Languages.ES:
-                    str = "ES.txt";
+                    languageFile = "ES.txt";
                     break;
 
                 case Languages.EN:
-                    str = "EN.txt";
+                    languageFile = "EN.txt";
                     break;
             }
             if (language != Languages.DE)
             {
-                FileStream stream = null;
-                FileStream stream2;
-                StreamReader reader;
-                StreamReader reader2;
+                FileStream originalStream = null;
+                FileStream translatedStream;
+                StreamReader originalReader;
+                StreamReader translatedReader;
                 try
                 {
-                    stream = File.Open(this.appPath + "DE.txt", FileMode.Open);
-                    stream2 = File.Open(this.appPath + str, FileMode.Open);
+                    originalStream = File.Open(this.appPath + "DE.txt", FileMode.Open);
+                    translatedStream = File.Open(this.appPath + languageFile, FileMode.Open);
                 }
                 catch (Exception)
                 {
-                    if (stream != null)
-                        stream.Close();
+                    if (originalStream != null)
+                        originalStream.Close();
                     MessageBox.Show("Keine Sprachen verfügbar!");
                     return;
                 }
-                reader = new StreamReader(stream, Encoding.GetEncoding(20106));
-                reader2 = new StreamReader(stream2, Encoding.GetEncoding(20106));
-                while (!reader.EndOfStream)
+                originalReader = new StreamReader(originalStream, Encoding.GetEncoding(20106));
+                translatedReader = new StreamReader(translatedStream, Encoding.GetEncoding(20106));
+                while (!originalReader.EndOfStream)
                 {
-                    this.originalLanguage.Add(reader.ReadLine());
+                    this.originalLanguage.Add(originalReader.ReadLine());
                 }
-                while (!reader2.EndOfStream)
+                while (!translatedReader.EndOfStream)
                 {
-                    this.translatedLanguage.Add(reader2.ReadLine());
+                    this.translatedLanguage.Add(translatedReader.ReadLine());
                 }
-                reader.Close();
-                reader2.Close();
-                stream.Close();
-                stream2.Close();
+                originalReader.Close();
+                translatedReader.Close();
+                originalStream.Close();
+                translatedStream.Close();
                 this.doTranslate = true;
             }
         }
 
         public string _t(string s)
         {
-            int num = 0;
-            if ((num = this.originalLanguage.IndexOf(s)) == -1 || num >= this.translatedLanguage.Count)
+            int index = this.originalLanguage.IndexOf(s);
+            if (index == -1 || index >= this.translatedLanguage.Count)
             {
                 return s;
             }
-            return this.translatedLanguage.ElementAt<string>(num);
+            return this.translatedLanguage[index];
         }
 
         public enum Languages
