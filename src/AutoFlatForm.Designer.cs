@@ -71,8 +71,8 @@ namespace AutoFlat
 			this.cbFilters = new System.Windows.Forms.ComboBox();
 			this.bSetIntensity = new System.Windows.Forms.Button();
 			this.nudIntensity = new System.Windows.Forms.NumericUpDown();
-			this.bGetIntensity = new System.Windows.Forms.Button();
-			this.lblNumFlats = new System.Windows.Forms.Label();
+			this.bDemo = new System.Windows.Forms.Button();
+			this.lblIntensity = new System.Windows.Forms.Label();
 			this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
 			this.checkAliveTimer = new System.Windows.Forms.Timer(this.components);
 			this.demoTimer = new System.Windows.Forms.Timer(this.components);
@@ -242,8 +242,8 @@ namespace AutoFlat
 			this.gbIntensity.Controls.Add(this.cbFilters);
 			this.gbIntensity.Controls.Add(this.bSetIntensity);
 			this.gbIntensity.Controls.Add(this.nudIntensity);
-			this.gbIntensity.Controls.Add(this.bGetIntensity);
-			this.gbIntensity.Controls.Add(this.lblNumFlats);
+			this.gbIntensity.Controls.Add(this.bDemo);
+			this.gbIntensity.Controls.Add(this.lblIntensity);
 			this.gbIntensity.Location = new System.Drawing.Point(12, 78);
 			this.gbIntensity.Name = "gbIntensity";
 			this.gbIntensity.Size = new System.Drawing.Size(418, 318);
@@ -594,28 +594,28 @@ namespace AutoFlat
 			this.nudIntensity.Name = "nudIntensity";
 			this.nudIntensity.Size = new System.Drawing.Size(84, 20);
 			this.nudIntensity.TabIndex = 3;
-			this.nudIntensity.ValueChanged += new System.EventHandler(this.nudIntenity_ValueChanged);
+			this.nudIntensity.ValueChanged += new System.EventHandler(this.nudIntensity_ValueChanged);
 			// 
-			// bGetIntensity
+			// bDemo
 			// 
-			this.bGetIntensity.Enabled = false;
-			this.bGetIntensity.Location = new System.Drawing.Point(284, 11);
-			this.bGetIntensity.Name = "bGetIntensity";
-			this.bGetIntensity.Size = new System.Drawing.Size(55, 23);
-			this.bGetIntensity.TabIndex = 2;
-			this.bGetIntensity.Text = "DEMO";
-			this.bGetIntensity.UseVisualStyleBackColor = true;
-			this.bGetIntensity.Visible = false;
-			this.bGetIntensity.Click += new System.EventHandler(this.bGetIntensity_Click);
+			this.bDemo.Enabled = false;
+			this.bDemo.Location = new System.Drawing.Point(284, 11);
+			this.bDemo.Name = "bDemo";
+			this.bDemo.Size = new System.Drawing.Size(55, 23);
+			this.bDemo.TabIndex = 2;
+			this.bDemo.Text = "DEMO";
+			this.bDemo.UseVisualStyleBackColor = true;
+			this.bDemo.Visible = false;
+			this.bDemo.Click += new System.EventHandler(this.bDemo_Click);
 			// 
-			// lblNumFlats
+			// lblIntensity
 			// 
-			this.lblNumFlats.AutoSize = true;
-			this.lblNumFlats.Location = new System.Drawing.Point(8, 16);
-			this.lblNumFlats.Name = "lblNumFlats";
-			this.lblNumFlats.Size = new System.Drawing.Size(91, 13);
-			this.lblNumFlats.TabIndex = 0;
-			this.lblNumFlats.Text = "Aktuelle Helligkeit";
+			this.lblIntensity.AutoSize = true;
+			this.lblIntensity.Location = new System.Drawing.Point(8, 16);
+			this.lblIntensity.Name = "lblIntensity";
+			this.lblIntensity.Size = new System.Drawing.Size(91, 13);
+			this.lblIntensity.TabIndex = 0;
+			this.lblIntensity.Text = "Aktuelle Helligkeit";
 			// 
 			// checkAliveTimer
 			// 
@@ -677,10 +677,10 @@ namespace AutoFlat
 		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem infoToolStripMenuItem;
 		private System.Windows.Forms.GroupBox gbIntensity;
-		private System.Windows.Forms.Label lblNumFlats;
+		private System.Windows.Forms.Label lblIntensity;
 		private System.Windows.Forms.Button bSetIntensity;
 		private System.Windows.Forms.NumericUpDown nudIntensity;
-		private System.Windows.Forms.Button bGetIntensity;
+		private System.Windows.Forms.Button bDemo;
 		private System.Windows.Forms.Button bAbort;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.ComboBox cbFilters;

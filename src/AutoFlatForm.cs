@@ -500,7 +500,7 @@ namespace AutoFlat
 
 		}
 
-		private void bGetIntensity_Click(object sender, EventArgs e)
+		private void bDemo_Click(object sender, EventArgs e)
 		{
 			if (demoTimer.Enabled == true)
 				demoTimer.Enabled = false;
@@ -601,7 +601,7 @@ namespace AutoFlat
 			tbLog.AppendText(t._t(s) + "\r\n");
 		}
 
-		private void nudIntenity_ValueChanged(object sender, EventArgs e)
+		private void nudIntensity_ValueChanged(object sender, EventArgs e)
 		{
 			if (lockChangeEvent == true)
 				return;
