@@ -122,7 +122,8 @@ namespace AutoFlat
 
 				//Write application settings
 				sw.WriteLine("[APPSETTINGS]");
-				sw.WriteLine("ImageSavePath=c:\\");sw.WriteLine("SerialPort=COM1");
+				sw.WriteLine("ImageSavePath=c:\\");
+				sw.WriteLine("SerialPort=COM1");
 				sw.WriteLine("Filter=Red");
 				sw.WriteLine("Filename=Flat");
 				sw.WriteLine("Binning=1x1");
@@ -814,8 +815,8 @@ namespace AutoFlat
 			Cam.BinX = (short)binning;
 			Cam.BinY = (short)binning;
 		
-			Cam.StartX = (short)(((Cam.CameraXSize) / (binning) - (subFrameSize)) / 2.0);
-			Cam.StartY = (short)(((Cam.CameraYSize) / (binning) - (subFrameSize)) / 2.0);
+			Cam.StartX = (short)((Cam.CameraXSize / binning - subFrameSize) / 2.0);
+			Cam.StartY = (short)((Cam.CameraYSize / binning - subFrameSize) / 2.0);
 			Cam.NumX = (short)subFrameSize;
 			Cam.NumY = (short)subFrameSize;
 
